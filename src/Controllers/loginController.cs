@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+using arduinoWebProject.Models;
+
+namespace arduinoWebProject.Controllers
+{
+    public class loginController : Controller
+    {
+        public string name=" ";
+        private Ilogin i;
+        private Iitem i2;
+        public string filename;
+        public string path;
+        public bool check;
+        public loginController(Ilogin l , Iitem ite)
+        {
+            i = l;
+            i2 = ite;
+        }
+        // GET: login
+        public ActionResult login()
+        {
+            string error = Session["e"] as string;
+            ViewBag.error = error;
+            Session["e"] = "";
+            return View();
+            
+        }
+        public ActionResult logout()
+        {
+            Session.RemoveAll();
+            return Redirect("/home/Index");
+        }
+        [HttpPost]
+        public ActionResult checkAccount(login l)
+        {
+            
+                int s = i.checkacount(l);
+              
+
+            if(l.uname=="admin" && l.pwd=="123")
+            {
+              
+               Session["admin"] = "admin";
+                Session["name"] = l.uname;
+                Session["id"] = s.ToString();
+                
+                return RedirectToAction("admin");
+            }
+            else if (s > 0)
+            {
+                Session["name"] = l.uname;
+                Session["id"] = s.ToString();
+                return Redirect("/home/Index");
+            }
+            else if(s==0)
+            {
+                Session["e"] = "your password or account is invalid";
+            }
+            
+
+            
+            return RedirectToAction("login");
+        }
+        [HttpPost]
+        public ActionResult uploadimage(item I)
+        {
+            for (int i=0; i < Request.Files.Count;i++)
+            {
+                var file = Request.Files[i];
+                filename = Path.GetFileName(file.FileName);
+                I.filename = filename;
+                i2.uploadimage(I);
+                file.SaveAs(Server.MapPath("~\\Files\\" + filename));
+            }
+         
+            return RedirectToAction("admin");
+        }
+        public ActionResult admin()
+        {
+            if (Session["admin"] as string == "admin")
+            {
+                return View();
+            }
+            else
+            {
+                return RedirectToAction("login");
+            }
+           
+        }
+        public JsonResult getitems()
+        {
+            List<item> results = i2.getitem();
+            return Json(results, JsonRequestBehavior.AllowGet);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using System.Web;
+
+namespace arduinoWebProject.Models
+{
+    public interface Iitem
+    {
+        void uploadimage(item i);
+        List<item> getitem();
+        List<string> getitems();
+    }
+}

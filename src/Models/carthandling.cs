@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+
+namespace arduinoWebProject.Models
+{
+    public class carthandling:Icart
+    {
+
+        public void addcart(int id , string uid)
+        {
+            ArduinoDatabaseEntities7 i = new ArduinoDatabaseEntities7();
+            cart c = new cart();
+            c.IID = id;
+            c.uid = int.Parse(uid);
+            i.carts.Add(c);
+            i.SaveChanges();
+            i.Dispose();
+            
+
+        }
+        public void removecart(int id)
+        {
+            ArduinoDatabaseEntities7 i = new ArduinoDatabaseEntities7();
+            cart c = i.carts.First(x => x.IID == id);
+            i.carts.Remove(c);
+            i.SaveChanges();
+            i.Dispose();
+
+        }
+        public List<item> getcart(int id)
+        {
+            ArduinoDatabaseEntities7 i = new ArduinoDatabaseEntities7();
+            ArduinoDatabaseEntities7 g = new ArduinoDatabaseEntities7();
+            var test = i.carts.Where(x=>x.uid==id);
+
+            List<item> itound = new List<item>();
+            foreach (var item1 in test)
+            {
+                var found = g.items.First(x => x.Itemid == item1.IID);
+                itound.Add(found);
+
+
+
+            }
+
+            return itound;
+        }
+    }
+}

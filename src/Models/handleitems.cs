@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+
+namespace arduinoWebProject.Models
+{
+    public class handleitems:Iitem
+    {
+        public void uploadimage(item i)
+        {
+            ArduinoDatabaseEntities7 ac = new ArduinoDatabaseEntities7();
+            ac.items.Add(i);
+            ac.SaveChanges();
+        }
+
+        public List<item> getitem()
+        {
+            ArduinoDatabaseEntities7 ac = new ArduinoDatabaseEntities7();
+            List<item> list = ac.items.ToList();
+            return list;
+        }
+
+        public List<string> getitems()
+        {
+            ArduinoDatabaseEntities7 ac = new ArduinoDatabaseEntities7();
+            var list = (from i in ac.items select i.Iname).ToList();
+            return list;
+        }
+    }
+}

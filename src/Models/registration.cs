@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+
+namespace arduinoWebProject.Models
+{
+    public class registration:Ilogin
+    {
+
+        public void regiterAccount(login l)
+        {
+            ArduinoDatabaseEntities7 context = new ArduinoDatabaseEntities7();
+            context.logins.Add(l);
+            context.SaveChanges();
+        }
+
+        public void resetPassword(login l, string newpassword)
+        {
+            ArduinoDatabaseEntities7 context = new ArduinoDatabaseEntities7();
+            login logg = context.logins.First(x => x.uname == l.uname);
+             if (logg.pwd == l.pwd )
+			{
+                logg.pwd = newpassword;
+                context.SaveChanges();
+             }
+            
+        }
+
+        public IList<string> getusername()
+        {
+            ArduinoDatabaseEntities7 context = new ArduinoDatabaseEntities7();
+            var use = from l in context.logins select l.uname;
+            IList<string> list = use.ToList();
+            return list;
+        }
+        int id; 
+        public int checkacount(login l )
+                
+        {
+            ArduinoDatabaseEntities7 context = new ArduinoDatabaseEntities7();
+           var result= context.logins.Where(x => x.uname == l.uname && x.pwd == l.pwd);
+            List<login> use = result.ToList();
+              
+            foreach (login item in use) // loop through List with foreach
+            {
+                if(item.pwd==l.pwd)
+                {
+                    item.active = 1;
+                    context.SaveChanges();
+               
+                    id = item.uid;
+
+                }
+                else
+                {
+                    id = 0;
+                }
+                
+            }
+            
+            return id;
+              
+            
+        }
+
+    }
+}
