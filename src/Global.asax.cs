@@ -16,5 +16,10 @@ namespace arduinoWebProject
 			FilterConfig.RegisterGlobalFilters(GlobalFilters.Filters);
 			RouteConfig.RegisterRoutes(RouteTable.Routes);
 		}
+
+		protected void Application_End()
+		{
+			App_Start.NinjectWebCommon.Stop();
+		}
 	}
 }

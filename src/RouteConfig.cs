@@ -14,7 +14,7 @@ namespace arduinoWebProject
             routes.MapRoute(
                 name: "Default",
                 url: "{controller}/{action}/{id}",
-                defaults: new { controller = "Home", action = "Index", id = UrlParameter.Optional }
+                defaults: new { controller = "home", action = "Index", id = UrlParameter.Optional }
                 
             );
         }

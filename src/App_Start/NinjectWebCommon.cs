@@ -7,6 +7,8 @@ using Ninject;
 using Ninject.Web.Common;
 using arduinoWebProject.Models;
 
+[assembly: PreApplicationStartMethod(typeof(arduinoWebProject.App_Start.NinjectWebCommon), "Start")]
+
 namespace arduinoWebProject.App_Start
 {
     public static class NinjectWebCommon 

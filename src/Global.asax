@@ -1,0 +1,1 @@
+<%@ Application Inherits="arduinoWebProject.MvcApplication" Language="C#" %>
