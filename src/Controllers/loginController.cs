@@ -74,7 +74,7 @@ namespace arduinoWebProject.Controllers
                 filename = Path.GetFileName(file.FileName);
                 I.filename = filename;
                 i2.uploadimage(I);
-                file.SaveAs(Server.MapPath("~\\Files\\" + filename));
+                file.SaveAs(Server.MapPath("~/Files/" + filename));
             }
          
             return RedirectToAction("admin");
