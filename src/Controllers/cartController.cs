@@ -16,7 +16,10 @@ namespace arduinoWebProject.Controllers
         // GET: cart
         public ActionResult cart()
         {
-          uid =int.Parse(Session["id"]as string );
+          if (!int.TryParse(Session["id"]as string, out uid))
+            {
+                return Redirect("/login/login");
+            }
 
             List<item> results = new List<item>();
             results = inter.getcart(uid);
@@ -26,7 +29,10 @@ namespace arduinoWebProject.Controllers
         public ActionResult removecart(int id)
         {
           
-            inter.removecart(id);
+            if (int.TryParse(Session["id"]as string, out uid))
+            {
+                inter.removecart(id, uid);
+            }
             return RedirectToAction("cart");
         }
         [HttpPost]

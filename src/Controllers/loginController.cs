@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Web;
+using System.Web.Configuration;
 using System.Web.Mvc;
 using arduinoWebProject.Models;
 
@@ -41,7 +42,7 @@ namespace arduinoWebProject.Controllers
                 int s = i.checkacount(l);
               
 
-            if(l.uname=="admin" && l.pwd=="123")
+            if(l.uname==WebConfigurationManager.AppSettings["adminName"] && l.pwd==WebConfigurationManager.AppSettings["adminPassword"])
             {
               
                Session["admin"] = "admin";
@@ -68,6 +69,10 @@ namespace arduinoWebProject.Controllers
         [HttpPost]
         public ActionResult uploadimage(item I)
         {
+            if (Session["admin"] as string != "admin")
+            {
+                return RedirectToAction("login");
+            }
             for (int i=0; i < Request.Files.Count;i++)
             {
                 var file = Request.Files[i];

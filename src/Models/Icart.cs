@@ -6,7 +6,7 @@ namespace arduinoWebProject.Models
    public interface Icart
     {
         void addcart(int id , string uid);
-        void removecart(int id);
+        void removecart(int id, int uid);
 
         List<item> getcart(int id);
     }

@@ -19,12 +19,15 @@ namespace arduinoWebProject.Models
             
 
         }
-        public void removecart(int id)
+        public void removecart(int id, int uid)
         {
             ArduinoDatabaseEntities7 i = new ArduinoDatabaseEntities7();
-            cart c = i.carts.First(x => x.IID == id);
-            i.carts.Remove(c);
-            i.SaveChanges();
+            cart c = i.carts.FirstOrDefault(x => x.IID == id && x.uid == uid);
+            if (c != null)
+            {
+                i.carts.Remove(c);
+                i.SaveChanges();
+            }
             i.Dispose();
 
         }
@@ -44,6 +47,8 @@ namespace arduinoWebProject.Models
 
             }
 
+            i.Dispose();
+            g.Dispose();
             return itound;
         }
     }

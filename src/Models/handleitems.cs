@@ -11,12 +11,14 @@ namespace arduinoWebProject.Models
             ArduinoDatabaseEntities7 ac = new ArduinoDatabaseEntities7();
             ac.items.Add(i);
             ac.SaveChanges();
+            ac.Dispose();
         }
 
         public List<item> getitem()
         {
             ArduinoDatabaseEntities7 ac = new ArduinoDatabaseEntities7();
             List<item> list = ac.items.ToList();
+            ac.Dispose();
             return list;
         }
 
@@ -24,6 +26,7 @@ namespace arduinoWebProject.Models
         {
             ArduinoDatabaseEntities7 ac = new ArduinoDatabaseEntities7();
             var list = (from i in ac.items select i.Iname).ToList();
+            ac.Dispose();
             return list;
         }
     }

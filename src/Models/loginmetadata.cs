@@ -15,7 +15,7 @@ namespace arduinoWebProject.Models
         [StringLength(50, MinimumLength = 3, ErrorMessage = "User Name must be between 3 and 50 characters!")]
         public string uname { get; set; }
         [DisplayName("Password:")]
-        [RegularExpression("^[1-6]+[a-zA-Z''-'\\s]*$")]
+        [RegularExpression("^[0-9]+[a-zA-Z''-'\\s]*$")]
         [Required]
         [StringLength(50, MinimumLength = 3, ErrorMessage = "Password must be of lenght be between 3 and 50 characters! ")]
 

@@ -12,18 +12,20 @@ namespace arduinoWebProject.Models
             ArduinoDatabaseEntities7 context = new ArduinoDatabaseEntities7();
             context.logins.Add(l);
             context.SaveChanges();
+            context.Dispose();
         }
 
         public void resetPassword(login l, string newpassword)
         {
             ArduinoDatabaseEntities7 context = new ArduinoDatabaseEntities7();
-            login logg = context.logins.First(x => x.uname == l.uname);
-             if (logg.pwd == l.pwd )
+            login logg = context.logins.FirstOrDefault(x => x.uname == l.uname);
+             if (logg != null && logg.pwd == l.pwd )
 			{
                 logg.pwd = newpassword;
                 context.SaveChanges();
              }
             
+            context.Dispose();
         }
 
         public IList<string> getusername()
@@ -31,6 +33,7 @@ namespace arduinoWebProject.Models
             ArduinoDatabaseEntities7 context = new ArduinoDatabaseEntities7();
             var use = from l in context.logins select l.uname;
             IList<string> list = use.ToList();
+            context.Dispose();
             return list;
         }
         int id; 
@@ -58,6 +61,7 @@ namespace arduinoWebProject.Models
                 
             }
             
+            context.Dispose();
             return id;
               
             
