@@ -22,7 +22,7 @@ namespace arduinoWebProject.Controllers
 
             name = Session["name"] as string;
             ViewBag.name = name;
-            return View(j2.getitem());
+            return View(j2.getitems());
         }
         [HttpPost]
         public ActionResult addcart(int id)

@@ -98,7 +98,7 @@ namespace arduinoWebProject.Controllers
         }
         public JsonResult getitems()
         {
-            List<item> results = i2.getitem();
+            List<item> results = i2.getitems();
             return Json(results, JsonRequestBehavior.AllowGet);
         }
     }

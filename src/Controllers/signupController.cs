@@ -54,7 +54,7 @@ namespace arduinoWebProject.Controllers
         }
         public JsonResult getitem()
         {
-            List<string> itemlist = ite.getitems();
+            List<string> itemlist = ite.getitemnames();
             return Json(itemlist, JsonRequestBehavior.AllowGet);
 
         }

@@ -6,7 +6,7 @@ namespace arduinoWebProject.Models
     public interface Iitem
     {
         void uploadimage(item i);
-        List<item> getitem();
-        List<string> getitems();
+        List<item> getitems();
+        List<string> getitemnames();
     }
 }

@@ -14,7 +14,7 @@ namespace arduinoWebProject.Models
             ac.Dispose();
         }
 
-        public List<item> getitem()
+        public List<item> getitems()
         {
             ArduinoDatabaseEntities7 ac = new ArduinoDatabaseEntities7();
             List<item> list = ac.items.ToList();
@@ -22,7 +22,7 @@ namespace arduinoWebProject.Models
             return list;
         }
 
-        public List<string> getitems()
+        public List<string> getitemnames()
         {
             ArduinoDatabaseEntities7 ac = new ArduinoDatabaseEntities7();
             var list = (from i in ac.items select i.Iname).ToList();
