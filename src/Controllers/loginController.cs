@@ -39,7 +39,7 @@ namespace arduinoWebProject.Controllers
         public ActionResult checkAccount(login l)
         {
             
-                int s = i.checkacount(l);
+                int s = i.checkAccount(l);
               
 
             if(l.uname==WebConfigurationManager.AppSettings["adminName"] && l.pwd==WebConfigurationManager.AppSettings["adminPassword"])

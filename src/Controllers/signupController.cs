@@ -27,7 +27,7 @@ namespace arduinoWebProject.Controllers
             if (ModelState.IsValid)
             {
                 string url = "/login/login";
-                r.regiterAccount(rec);
+                r.registerAccount(rec);
               
                 return Redirect(url);
             }

@@ -5,9 +5,9 @@ namespace arduinoWebProject.Models
 {
     public interface Ilogin
     {
-        void regiterAccount(login l);
+        void registerAccount(login l);
         void resetPassword(login l, string newpassword);
-        int checkacount(login l);
+        int checkAccount(login l);
         IList<string> getusername();
     }
 }

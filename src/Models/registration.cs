@@ -7,7 +7,7 @@ namespace arduinoWebProject.Models
     public class registration:Ilogin
     {
 
-        public void regiterAccount(login l)
+        public void registerAccount(login l)
         {
             ArduinoDatabaseEntities7 context = new ArduinoDatabaseEntities7();
             context.logins.Add(l);
@@ -37,7 +37,7 @@ namespace arduinoWebProject.Models
             return list;
         }
         int id; 
-        public int checkacount(login l )
+        public int checkAccount(login l )
                 
         {
             ArduinoDatabaseEntities7 context = new ArduinoDatabaseEntities7();
