@@ -8,12 +8,12 @@ namespace arduinoWebProject.Controllers
     public class buyController : Controller
     {
         // GET: buy
-        private  Icart inter;
-        private Iitem j2;
-        public buyController(Icart i , Iitem j)
+        private  Icart carts;
+        private Iitem items;
+        public buyController(Icart carts , Iitem items)
         {
-            this.inter = i;
-            this.j2 = j;
+            this.carts = carts;
+            this.items = items;
         }
         string i = "2";
         string name="";
@@ -22,7 +22,7 @@ namespace arduinoWebProject.Controllers
 
             name = Session["name"] as string;
             ViewBag.name = name;
-            return View(j2.getitems());
+            return View(items.getitems());
         }
         [HttpPost]
         public ActionResult addcart(int id)
@@ -31,7 +31,7 @@ namespace arduinoWebProject.Controllers
             
             if (i != null)
             {
-                inter.addcart(id, Session["id"] as string);
+                carts.addcart(id, Session["id"] as string);
                 return Redirect("/cart/cart");
             }
             else

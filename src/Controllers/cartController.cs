@@ -8,10 +8,10 @@ namespace arduinoWebProject.Controllers
     public class cartController : Controller
     {
         private int uid;
-        private Icart inter;
-        public cartController(Icart i)
+        private Icart carts;
+        public cartController(Icart carts)
         {
-            inter = i;
+            this.carts = carts;
         }
         // GET: cart
         public ActionResult cart()
@@ -22,7 +22,7 @@ namespace arduinoWebProject.Controllers
             }
 
             List<item> results = new List<item>();
-            results = inter.getcart(uid);
+            results = carts.getcart(uid);
             return View(results);
             
         }
@@ -31,7 +31,7 @@ namespace arduinoWebProject.Controllers
           
             if (int.TryParse(Session["id"]as string, out uid))
             {
-                inter.removecart(id, uid);
+                carts.removecart(id, uid);
             }
             return RedirectToAction("cart");
         }

@@ -11,15 +11,15 @@ namespace arduinoWebProject.Controllers
     public class loginController : Controller
     {
         public string name=" ";
-        private Ilogin i;
-        private Iitem i2;
+        private Ilogin logins;
+        private Iitem items;
         public string filename;
         public string path;
         public bool check;
-        public loginController(Ilogin l , Iitem ite)
+        public loginController(Ilogin logins , Iitem items)
         {
-            i = l;
-            i2 = ite;
+            this.logins = logins;
+            this.items = items;
         }
         // GET: login
         public ActionResult login()
@@ -39,7 +39,7 @@ namespace arduinoWebProject.Controllers
         public ActionResult checkAccount(login l)
         {
             
-                int s = i.checkAccount(l);
+                int s = logins.checkAccount(l);
               
 
             if(l.uname==WebConfigurationManager.AppSettings["adminName"] && l.pwd==WebConfigurationManager.AppSettings["adminPassword"])
@@ -78,7 +78,7 @@ namespace arduinoWebProject.Controllers
                 var file = Request.Files[i];
                 filename = Path.GetFileName(file.FileName);
                 I.filename = filename;
-                i2.uploadimage(I);
+                items.uploadimage(I);
                 file.SaveAs(Server.MapPath("~/Files/" + filename));
             }
          
@@ -98,7 +98,7 @@ namespace arduinoWebProject.Controllers
         }
         public JsonResult getitems()
         {
-            List<item> results = i2.getitems();
+            List<item> results = items.getitems();
             return Json(results, JsonRequestBehavior.AllowGet);
         }
     }

@@ -8,12 +8,12 @@ namespace arduinoWebProject.Controllers
     public class signupController : Controller
     {
         // GET: signup
-        private  Ilogin r;
-        private Iitem ite;
-        public signupController(Ilogin i , Iitem i2)
+        private  Ilogin logins;
+        private Iitem items;
+        public signupController(Ilogin logins , Iitem items)
         {
-            this.r = i;
-            this.ite = i2;
+            this.logins = logins;
+            this.items = items;
            
         }
         public ActionResult signup()
@@ -27,7 +27,7 @@ namespace arduinoWebProject.Controllers
             if (ModelState.IsValid)
             {
                 string url = "/login/login";
-                r.registerAccount(rec);
+                logins.registerAccount(rec);
               
                 return Redirect(url);
             }
@@ -44,17 +44,17 @@ namespace arduinoWebProject.Controllers
         [HttpPost]
         public ActionResult reset( login l )
         {
-            r.resetPassword(l,Request["cpwd"]);
+            logins.resetPassword(l,Request["cpwd"]);
             return Redirect("/login/login");
         }
         public JsonResult getusername()
         {
-            IList<string> users = r.getusername();
+            IList<string> users = logins.getusername();
             return Json(users, JsonRequestBehavior.AllowGet);
         }
         public JsonResult getitem()
         {
-            List<string> itemlist = ite.getitemnames();
+            List<string> itemlist = items.getitemnames();
             return Json(itemlist, JsonRequestBehavior.AllowGet);
 
         }
