@@ -15,13 +15,10 @@ namespace arduinoWebProject.Controllers
             this.carts = carts;
             this.items = items;
         }
-        string i = "2";
-        string name="";
         public ActionResult buy()
         {
 
-            name = Session["name"] as string;
-            ViewBag.name = name;
+            ViewBag.name = Session["name"] as string;
             return View(items.getitems());
         }
         [HttpPost]

@@ -21,8 +21,7 @@ namespace arduinoWebProject.Controllers
                 return Redirect("/login/login");
             }
 
-            List<item> results = new List<item>();
-            results = carts.getcart(uid);
+            List<item> results = carts.getcart(uid);
             return View(results);
             
         }

@@ -7,13 +7,11 @@ namespace arduinoWebProject.Controllers
     public class homeController : Controller
     {
         // GET: Home
-        public string name="";
 
         public ActionResult Index()
         {
             Session["admin"] = "";
-            name = Session["name"]as string;
-            ViewBag.name = name;
+            ViewBag.name = Session["name"] as string;
             return View();
         }
      public ActionResult checkWhoIsactivate()

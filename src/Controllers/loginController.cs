@@ -10,12 +10,8 @@ namespace arduinoWebProject.Controllers
 {
     public class loginController : Controller
     {
-        public string name=" ";
         private Ilogin logins;
         private Iitem items;
-        public string filename;
-        public string path;
-        public bool check;
         public loginController(Ilogin logins , Iitem items)
         {
             this.logins = logins;
@@ -76,7 +72,7 @@ namespace arduinoWebProject.Controllers
             for (int i=0; i < Request.Files.Count;i++)
             {
                 var file = Request.Files[i];
-                filename = Path.GetFileName(file.FileName);
+                string filename = Path.GetFileName(file.FileName);
                 I.filename = filename;
                 items.uploadimage(I);
                 file.SaveAs(Server.MapPath("~/Files/" + filename));

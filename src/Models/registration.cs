@@ -36,10 +36,10 @@ namespace arduinoWebProject.Models
             context.Dispose();
             return list;
         }
-        int id; 
         public int checkAccount(login l )
                 
         {
+            int id = 0;
             ArduinoDatabaseEntities7 context = new ArduinoDatabaseEntities7();
            var result= context.logins.Where(x => x.uname == l.uname && x.pwd == l.pwd);
             List<login> use = result.ToList();
