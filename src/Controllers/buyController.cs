@@ -24,9 +24,9 @@ namespace arduinoWebProject.Controllers
         [HttpPost]
         public ActionResult addcart(int id)
         {
-            string i = Session["name"] as string;
+            string name = Session["name"] as string;
             
-            if (i != null)
+            if (name != null)
             {
                 carts.addcart(id, Session["id"] as string);
                 return Redirect("/cart/cart");
