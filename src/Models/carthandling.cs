@@ -35,13 +35,13 @@ namespace arduinoWebProject.Models
         {
             ArduinoDatabaseEntities7 i = new ArduinoDatabaseEntities7();
             ArduinoDatabaseEntities7 g = new ArduinoDatabaseEntities7();
-            var test = i.carts.Where(x=>x.uid==id);
+            var rows = i.carts.Where(x=>x.uid==id);
 
-            List<item> itound = new List<item>();
-            foreach (var item1 in test)
+            List<item> items = new List<item>();
+            foreach (var row in rows)
             {
-                var found = g.items.First(x => x.Itemid == item1.IID);
-                itound.Add(found);
+                var found = g.items.First(x => x.Itemid == row.IID);
+                items.Add(found);
 
 
 
@@ -49,7 +49,7 @@ namespace arduinoWebProject.Models
 
             i.Dispose();
             g.Dispose();
-            return itound;
+            return items;
         }
     }
 }
