@@ -7,7 +7,6 @@ namespace arduinoWebProject.Controllers
 {
     public class cartController : Controller
     {
-        private int uid;
         private Icart carts;
         public cartController(Icart carts)
         {
@@ -16,7 +15,7 @@ namespace arduinoWebProject.Controllers
         // GET: cart
         public ActionResult cart()
         {
-          if (!int.TryParse(Session["id"]as string, out uid))
+          if (!int.TryParse(Session["id"]as string, out int uid))
             {
                 return Redirect("/login/login");
             }
@@ -28,7 +27,7 @@ namespace arduinoWebProject.Controllers
         public ActionResult removecart(int id)
         {
           
-            if (int.TryParse(Session["id"]as string, out uid))
+            if (int.TryParse(Session["id"]as string, out int uid))
             {
                 carts.removecart(id, uid);
             }
